@@ -243,7 +243,7 @@ namespace DataTest
         public int h;
         /// <summary>
         /// The child forms are created once here and reused for the life of the window. The menu
-        /// handlers only move and select them.
+        /// handlers move, show and select them.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -441,6 +441,7 @@ namespace DataTest
         private void selectTheDeviceLetterToolStripMenuItem_Click(object sender, EventArgs e)
         {
            
+            selectdeviec.Show();
             selectdeviec.Select();
         }
         public void closesetting()
@@ -494,6 +495,7 @@ namespace DataTest
         {
             deviceinfo.Location = new Point(50, 10);
 
+            deviceinfo.Show();
             deviceinfo.Select();
         }
 
@@ -503,6 +505,7 @@ namespace DataTest
             datacurve.Location = new Point(50, 10);
             
             datacurve.WindowState = FormWindowState.Normal;
+            datacurve.Show();
             datacurve.Select();
         }
 
@@ -543,6 +546,9 @@ namespace DataTest
                 
                 Process p = new Process();
                 p.StartInfo = psi;
+                p.EnableRaisingEvents = true;
+                p.SynchronizingObject = this;
+                p.Exited += p_Exited;
                 p.Start();
                 p.WaitForExit(60000);
                 if (!p.HasExited) p.Kill();
@@ -564,6 +570,7 @@ namespace DataTest
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            help.Show();
             help.Select();
         }
 

@@ -22,7 +22,7 @@ namespace DataTest
             {
                 // A true Settings.Default.Language selects English and false selects Chinese. The
                 // same rule is used in GetHelpByLanguage.
-                if (Settings.Default.Language)
+                if (Properties.Settings.Default.Language)
                 {
                     return ("***********************************\r\n*\t www.ObtaFen.com\r\n***********************************\r\n>FirmWare:" + SelectDevice.FirmWareInfo + "\n>Config file restore success..\r\n>Found Internal Hx probe..\r\n>No found external probe..\r\n>recorded items(max:" + SelectDevice.MaxRecord + "):" + SelectDevice.rowscount.ToString() + "\n>Battery Voltage:" + SelectDevice.Battery + "\n");
                 }
@@ -34,7 +34,7 @@ namespace DataTest
         {
             get
             {
-                if (Settings.Default.Language)
+                if (Properties.Settings.Default.Language)
                 {
                     return "Welcome to use ObtaFen temperature logger\r\n>Device name:[ObtaFen88]\t   -->User can't define the device name\r\n>Start date:[2012.05.04]\t   -->If the first time you use it, or date is not accurate, you can modify this.\r\n>Start Time:[15:11:25]\t\t   -->If the first time you use it, or time is not accurate, you can modify this.\r\n>Record interval(s/m/h):[1s]\t   -->such as:1~59s or 1~59m or 1~28h,can't be '1h2m3s'.\r\n>Recording from memory origin(Y/N):[N]-->If you want to recording from memory origin,select 'Y'.\r\n>Temperature units(C/F):[C]\t   -->C->Celsius,F->Fahrenheit.\r\n>Language(E/C):[C]\t\t   -->E->English,C->Chinese.\r\n>Cycle records(Y/N):[Y]\t\t   -->If circular recording,select 'Y',if data records is full,it will restart recordding and the new data will overwrite the previous data.\r\n>High-limit&Hysteresis temperature:-->Units follow as '>Temperature units(C/F):' option.\r\n Th:[85] Ts:[83]\t\t   -->Th:high-limit temperature Ts:Hysteresis temperature,must Th>Ts.\r\n>Low-limit&Hysteresis temperature: -->Units follow as '>Temperature units(C/F):' option.\r\n Tl:[-21] Ts:[-20]\t\t   -->Tl:low-limit temperature Ts:Hysteresis temperature,must Tl<Ts.\r\n>Internal temp&humi calibration:   -->Internal probe calibration,Temperature units follow as '>Temperature units(C/F):' option,humidity units'%RH'.\r\n T0:[0.0] H0:[0]\t\t   -->Range[-8.0 to 8.0].\r\n>Set the outer alarm-probe:[0]\t   -->If Multiple probes, just only can setting one alarm value.\r\n>External temp&humi calibration:   -->External probe calibration.The function only for 'TemperH'.\r\n T0:[0.0] H0:[0]\r\n\r\nLED:\r\n Green:records indication.if the recording interval is less 20s,flashes according to the recording interval.if it over 20s,5s blink twice.\r\n Red:  under-voltage indication.voltage<3.2V,device to stop recording,into sleep mode and 2s blink once.at this time,please charge the battery;other,alarm indication.\r\n Blue: error indication.Configuration file error,Long bright.\r\n\r\nNOTE:\r\n 1.When the battery power on, you must modify the '>start date:' and '>start time:',time lost because of power off.\r\n 2.'>Recording from memory origin(Y/N):' select 'Y',you must modify '>start date:' and '>start time:'.\r\n 3.The device connect to the USB, stop recording. Update configuration item when Save and close the CONFIG file.\r\n 4.Please care for the status of the blue LED when modifying the configuration file,if the LED is blue,means configuration error.\r\n 5.Please care for that the battery power, charge the battery in time, if the RED LED flashes, then the battery is undervoltage.";
                 }
@@ -76,13 +76,13 @@ namespace DataTest
                 {
                     // dir must end with a backslash, because paths are built by plain string
                     // concatenation. Files in subfolders are added before files in this folder.
-                    FindFile(TheFolder + NextFolder.ToString() + @"\");
+                    FindFile(TheFolder + NextFolder.Name + @"\");
                 }
                 foreach (FileInfo NextFile in TheFolder.GetFiles("*.*"))
                 {
                     // The full path is the folder text plus the file name, which again relies on
                     // the trailing backslash.
-                    strlist.Add(TheFolder + NextFile.ToString());
+                    strlist.Add(TheFolder + NextFile.Name);
                 }
                 Console.WriteLine("All directories and files have been written into filePath.txt successfully!");
             }
@@ -154,17 +154,17 @@ namespace DataTest
                     // only suits values that contain no colon. A line with no colon throws
                     // IndexOutOfRange, which the catch below swallows.
                     string[] strArr = strs.Split(new char[] { ':' });
-                    Settings.Default.DeviceName = strArr[1].Replace("[", "").Replace("]", "");
+                    Properties.Settings.Default.DeviceName = strArr[1].Replace("[", "").Replace("]", "");
                 }
                 if (strs.Contains(">Recording from memory origin") || strs.Contains(">重头开始记录"))
                 {
                     string[] strs2 = strs.Split(new char[] { ':' });
-                    Settings.Default.IsErase = strs2[1].Replace("[", "").Replace("]", "");
+                    Properties.Settings.Default.IsErase = strs2[1].Replace("[", "").Replace("]", "");
                 }
                 if (strs.Contains(">Start date:") || strs.Contains(">开始记录日期:"))
                 {
                     string[] strDate = strs.Split(new char[] { ':' });
-                    Settings.Default.StartDate = strDate[1].Replace("[","").Replace("]","");
+                    Properties.Settings.Default.StartDate = strDate[1].Replace("[","").Replace("]","");
                 }
                 if (strs.Contains(">Start Time:") || strs.Contains(">开始记录时间:"))
                 {
@@ -174,19 +174,19 @@ namespace DataTest
                     int n = strs.IndexOf(':');
                     string tmpstrtime = strs.Substring(n+1);
                     tmpstrtime = tmpstrtime.Replace("[", "").Replace("]", "");
-                    Settings.Default.StartTime = tmpstrtime;
+                    Properties.Settings.Default.StartTime = tmpstrtime;
                 }
                 //load record interval time.
                 if (strs.Contains(">Record interval(s/m/h):") || strs.Contains(">记录间隔(s/m/h):"))
                 {
                     string[] strTime = strs.Split(new char[] { ':' });
-                    Settings.Default.IntervalTime = strTime[1].Replace("[","").Replace("]","");
+                    Properties.Settings.Default.IntervalTime = strTime[1].Replace("[","").Replace("]","");
                 }
                 //load is cycle label.
                 if (strs.Contains(">Cycle records") || strs.Contains(">循环记录"))
                 {
                     string[] strs2 = strs.Split(new char[] { ':' });
-                    Settings.Default.IsCycle = strs2[1].Replace("[", "").Replace("]", "");
+                    Properties.Settings.Default.IsCycle = strs2[1].Replace("[", "").Replace("]", "");
                 }
                 //load cur unit.
                 if (strs.Contains(">Temperature units") || strs.Contains(">温度单位"))
@@ -198,12 +198,12 @@ namespace DataTest
                     string strunit = strArray[1].Replace("[", "").Replace("]", "").Replace("\r", "").Replace("\n", "");
                     if (strunit == "C")
                     {
-                        Settings.Default.Unit = true;
+                        Properties.Settings.Default.Unit = true;
                         
                     }
                     else
                     {
-                        Settings.Default.Unit = false;
+                        Properties.Settings.Default.Unit = false;
                     }
                 }
                 //load language.
@@ -264,8 +264,8 @@ namespace DataTest
                     string[] strArr2 = strArr[2].Split(new char[] { ':' });
                     string highstr = strArr1[1].Replace("[", "").Replace("]", "");
                     string lowstr = strArr2[1].Replace("[", "").Replace("]", "");
-                    Settings.Default.InnerTempCalibration = highstr;
-                    Settings.Default.InnerHumCalibration = lowstr;
+                    Properties.Settings.Default.InnerTempCalibration = highstr;
+                    Properties.Settings.Default.InnerHumCalibration = lowstr;
                 }
                 //load the outer probe's index.
                 if (strs.Contains(">设置外部报警探头:") || strs.Contains(">Set the outer alarm-probe:"))
@@ -278,8 +278,8 @@ namespace DataTest
                 if (strs.Contains(">外部温度湿度校准值:") || strs.Contains(">External temp&humi calibration:"))
                 {
                     // The loop reads at most eight value lines, one per outer probe (0 to 7), and
-                    // stops early at the end of the stream. Form1.outercount grows by one for
-                    // every line read, and it is never reset in this method.
+                    // stops early at the end of the stream. Form1.outercount counts the lines read.
+                    Form1.outercount = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         string str = sr.ReadLine();
@@ -299,43 +299,43 @@ namespace DataTest
                         string[] strArr = str.Split(new char[] { ':' });
                         if (i == 0)
                         {
-                            Settings.Default.OuterProbe0TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe0HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe0TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe0HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 1)
                         {
-                            Settings.Default.OuterProbe1TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe1HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe1TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe1HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 2)
                         {
-                            Settings.Default.OuterProbe2TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe2HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe2TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe2HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 3)
                         {
-                            Settings.Default.OuterProbe3TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe3HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe3TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe3HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 4)
                         {
-                            Settings.Default.OuterProbe4TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe4HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe4TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe4HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 5)
                         {
-                            Settings.Default.OuterProbe5TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe5HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe5TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe5HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 6)
                         {
-                            Settings.Default.OuterProbe6TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe6HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe6TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe6HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                         if (i == 7)
                         {
-                            Settings.Default.OuterProbe7TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
-                            Settings.Default.OuterProbe7HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe7TempCalibration = strArr[2].Replace("[", "").Replace("]", "");
+                            Properties.Settings.Default.OuterProbe7HumCalibration = strArr[4].Replace("[", "").Replace("]", "");
                         }
                     }
                     // This flag makes SaveConfigs write the outer-probe section back out. It is
@@ -429,13 +429,13 @@ namespace DataTest
                 // side alone means the value is no longer read back.
                 if (Form1.oldlanguage.Value)
                 {
-                    strConfigs += ">device name:[" + Settings.Default.DeviceName + "]\r\n";
-                    strConfigs += ">Start date:[" + Settings.Default.StartDate + "]\r\n";
-                    strConfigs += ">Start Time:[" + Settings.Default.StartTime + "]\r\n";
-                    strConfigs += ">Record interval(s/m/h):[" + Settings.Default.IntervalTime + "]\r\n";
-                    strConfigs += ">Recording form memory origin(Y/N):[" + Settings.Default.IsErase + "]\r\n";
+                    strConfigs += ">device name:[" + Properties.Settings.Default.DeviceName + "]\r\n";
+                    strConfigs += ">Start date:[" + Properties.Settings.Default.StartDate + "]\r\n";
+                    strConfigs += ">Start Time:[" + Properties.Settings.Default.StartTime + "]\r\n";
+                    strConfigs += ">Record interval(s/m/h):[" + Properties.Settings.Default.IntervalTime + "]\r\n";
+                    strConfigs += ">Recording from memory origin(Y/N):[" + Properties.Settings.Default.IsErase + "]\r\n";
                     string Unit = "";
-                    if (Settings.Default.Unit == true)
+                    if (Properties.Settings.Default.Unit == true)
                         Unit = "C";
                     else
                         Unit = "F";
@@ -452,71 +452,71 @@ namespace DataTest
                     }
                     strConfigs += string.Format(">Language(E/C):[{0}]\r\n", language);
 
-                    strConfigs += ">Cycle records(Y/N):[" + Settings.Default.IsCycle + "]\r\n";
+                    strConfigs += ">Cycle records(Y/N):[" + Properties.Settings.Default.IsCycle + "]\r\n";
                     strConfigs += string.Format(">high-limit & Hysteresis temperature:\r\n");
                     strConfigs += string.Format(" Th:[{0}] Ts:[{1}]\r\n",Form1.HAlarmTemp,Form1.HHystereticTemp);
                     strConfigs += string.Format(">low-limit & Hysteresis temperature:\r\n");
                     strConfigs += string.Format(" Tl:[{0}] Ts:[{1}]\r\n", Form1.LAlarmTemp, Form1.LHystereticTemp);
                     strConfigs += string.Format(">Internal temp&humi calibration:\r\n");
-                    strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n", Settings.Default.InnerTempCalibration, Settings.Default.InnerHumCalibration);
+                    strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n", Properties.Settings.Default.InnerTempCalibration, Properties.Settings.Default.InnerHumCalibration);
                     if (Form1.IsExitsOuter == true)
                     {
                         strConfigs += string.Format(">Set the outer alarm-probe:[{0}]\r\n", Form1.probeindex);
-                        strConfigs += ">Outer temp&humi calibration:\r\n";
+                        strConfigs += ">External temp&humi calibration:\r\n";
                         // A probe line is written only for slots whose temperature calibration is
                         // non-null, so the number of lines follows the slots that LoadData filled.
-                        if (Settings.Default.OuterProbe0TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe0TempCalibration != null)
                         {
                             strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n", 
-                                Settings.Default.OuterProbe0TempCalibration, Settings.Default.OuterProbe0HumCalibration);
+                                Properties.Settings.Default.OuterProbe0TempCalibration, Properties.Settings.Default.OuterProbe0HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe1TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe1TempCalibration != null)
                         {
                             strConfigs += string.Format(" T1:[{0}] H1:[{1}]\r\n",
-                               Settings.Default.OuterProbe1TempCalibration, Settings.Default.OuterProbe1HumCalibration);
+                               Properties.Settings.Default.OuterProbe1TempCalibration, Properties.Settings.Default.OuterProbe1HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe2TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe2TempCalibration != null)
                         {
                             strConfigs += string.Format(" T2:[{0}] H2:[{1}]\r\n",
-                               Settings.Default.OuterProbe2TempCalibration, Settings.Default.OuterProbe2HumCalibration);
+                               Properties.Settings.Default.OuterProbe2TempCalibration, Properties.Settings.Default.OuterProbe2HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe3TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe3TempCalibration != null)
                         {
                             strConfigs += string.Format(" T3:[{0}] H3:[{1}]\r\n",
-                               Settings.Default.OuterProbe3TempCalibration, Settings.Default.OuterProbe3HumCalibration);
+                               Properties.Settings.Default.OuterProbe3TempCalibration, Properties.Settings.Default.OuterProbe3HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe4TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe4TempCalibration != null)
                         {
                             strConfigs += string.Format(" T4:[{0}] H4:[{1}]\r\n",
-                               Settings.Default.OuterProbe4TempCalibration, Settings.Default.OuterProbe4HumCalibration);
+                               Properties.Settings.Default.OuterProbe4TempCalibration, Properties.Settings.Default.OuterProbe4HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe5TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe5TempCalibration != null)
                         {
                             strConfigs += string.Format(" T5:[{0}] H5:[{1}]\r\n",
-                               Settings.Default.OuterProbe5TempCalibration, Settings.Default.OuterProbe5HumCalibration);
+                               Properties.Settings.Default.OuterProbe5TempCalibration, Properties.Settings.Default.OuterProbe5HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe6TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe6TempCalibration != null)
                         {
                             strConfigs += string.Format(" T6:[{0}] H6:[{1}]\r\n",
-                               Settings.Default.OuterProbe6TempCalibration, Settings.Default.OuterProbe6HumCalibration);
+                               Properties.Settings.Default.OuterProbe6TempCalibration, Properties.Settings.Default.OuterProbe6HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe7TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe7TempCalibration != null)
                         {
                             strConfigs += string.Format(" T7:[{0}] H7:[{1}]\r\n",
-                               Settings.Default.OuterProbe7TempCalibration, Settings.Default.OuterProbe7HumCalibration);
+                               Properties.Settings.Default.OuterProbe7TempCalibration, Properties.Settings.Default.OuterProbe7HumCalibration);
                         }
                     }
                 }
                 else
                 {
 
-                    strConfigs += ">设备名称:[" + Settings.Default.DeviceName + "]\r\n";
-                    strConfigs += ">开始记录日期:[" + Settings.Default.StartDate + "]\r\n";
-                    strConfigs += ">开始记录时间:[" + Settings.Default.StartTime + "]\r\n";
-                    strConfigs += ">记录间隔(s/m/h):[" + Settings.Default.IntervalTime + "]\r\n";
-                    strConfigs += ">重头开始记录(Y/N):[" + Settings.Default.IsErase + "]\r\n";
+                    strConfigs += ">设备名称:[" + Properties.Settings.Default.DeviceName + "]\r\n";
+                    strConfigs += ">开始记录日期:[" + Properties.Settings.Default.StartDate + "]\r\n";
+                    strConfigs += ">开始记录时间:[" + Properties.Settings.Default.StartTime + "]\r\n";
+                    strConfigs += ">记录间隔(s/m/h):[" + Properties.Settings.Default.IntervalTime + "]\r\n";
+                    strConfigs += ">重头开始记录(Y/N):[" + Properties.Settings.Default.IsErase + "]\r\n";
                     string Unit = "";
-                    if (Settings.Default.Unit == true)
+                    if (Properties.Settings.Default.Unit == true)
                         Unit = "C";
                     else
                         Unit = "F";
@@ -533,56 +533,56 @@ namespace DataTest
                     }
                     strConfigs += string.Format(">语言(E/C):[{0}]\r\n", language);
 
-                    strConfigs += ">循环记录(Y/N):[" + Settings.Default.IsCycle + "]\r\n";
+                    strConfigs += ">循环记录(Y/N):[" + Properties.Settings.Default.IsCycle + "]\r\n";
                     strConfigs += string.Format(">上限温度 & 迟滞温度:\r\n");
                     strConfigs += string.Format(" Th:[{0}] Ts:[{1}]\r\n", Form1.HAlarmTemp, Form1.HHystereticTemp);
                     strConfigs += string.Format(">下限温度 & 迟滞温度:\r\n");
                     strConfigs += string.Format(" Tl:[{0}] Ts:[{1}]\r\n", Form1.LAlarmTemp, Form1.LHystereticTemp);
                     strConfigs += string.Format(">内部温度湿度校准值:\r\n");
-                    strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n", Settings.Default.InnerTempCalibration, Settings.Default.InnerHumCalibration);
+                    strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n", Properties.Settings.Default.InnerTempCalibration, Properties.Settings.Default.InnerHumCalibration);
                     if (Form1.IsExitsOuter == true)
                     {
                         strConfigs += string.Format(">设置外部报警探头:[{0}]\r\n", Form1.probeindex);
                         strConfigs += ">外部温度湿度校准值:\r\n";
-                        if (Settings.Default.OuterProbe0TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe0TempCalibration != null)
                         {
                             strConfigs += string.Format(" T0:[{0}] H0:[{1}]\r\n",
-                                Settings.Default.OuterProbe0TempCalibration, Settings.Default.OuterProbe0HumCalibration);
+                                Properties.Settings.Default.OuterProbe0TempCalibration, Properties.Settings.Default.OuterProbe0HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe1TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe1TempCalibration != null)
                         {
                             strConfigs += string.Format(" T1:[{0}] H1:[{1}]\r\n",
-                               Settings.Default.OuterProbe1TempCalibration, Settings.Default.OuterProbe1HumCalibration);
+                               Properties.Settings.Default.OuterProbe1TempCalibration, Properties.Settings.Default.OuterProbe1HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe2TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe2TempCalibration != null)
                         {
                             strConfigs += string.Format(" T2:[{0}] H2:[{1}]\r\n",
-                               Settings.Default.OuterProbe2TempCalibration, Settings.Default.OuterProbe2HumCalibration);
+                               Properties.Settings.Default.OuterProbe2TempCalibration, Properties.Settings.Default.OuterProbe2HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe3TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe3TempCalibration != null)
                         {
                             strConfigs += string.Format(" T3:[{0}] H3:[{1}]\r\n",
-                               Settings.Default.OuterProbe3TempCalibration, Settings.Default.OuterProbe3HumCalibration);
+                               Properties.Settings.Default.OuterProbe3TempCalibration, Properties.Settings.Default.OuterProbe3HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe4TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe4TempCalibration != null)
                         {
                             strConfigs += string.Format(" T4:[{0}] H4:[{1}]\r\n",
-                               Settings.Default.OuterProbe4TempCalibration, Settings.Default.OuterProbe4HumCalibration);
+                               Properties.Settings.Default.OuterProbe4TempCalibration, Properties.Settings.Default.OuterProbe4HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe5TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe5TempCalibration != null)
                         {
                             strConfigs += string.Format(" T5:[{0}] H5:[{1}]\r\n",
-                               Settings.Default.OuterProbe5TempCalibration, Settings.Default.OuterProbe5HumCalibration);
+                               Properties.Settings.Default.OuterProbe5TempCalibration, Properties.Settings.Default.OuterProbe5HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe6TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe6TempCalibration != null)
                         {
                             strConfigs += string.Format(" T6:[{0}] H6:[{1}]\r\n",
-                               Settings.Default.OuterProbe6TempCalibration, Settings.Default.OuterProbe6HumCalibration);
+                               Properties.Settings.Default.OuterProbe6TempCalibration, Properties.Settings.Default.OuterProbe6HumCalibration);
                         }
-                        if (Settings.Default.OuterProbe7TempCalibration != null)
+                        if (Properties.Settings.Default.OuterProbe7TempCalibration != null)
                         {
                             strConfigs += string.Format(" T7:[{0}] H7:[{1}]\r\n",
-                               Settings.Default.OuterProbe7TempCalibration, Settings.Default.OuterProbe7HumCalibration);
+                               Properties.Settings.Default.OuterProbe7TempCalibration, Properties.Settings.Default.OuterProbe7HumCalibration);
                         }
                     }
                 }
@@ -599,7 +599,7 @@ namespace DataTest
 
                 // The confirmation uses Settings.Default.Language, not the language of the file
                 // that was just written.
-                if (Settings.Default.Language == true)
+                if (Properties.Settings.Default.Language == true)
                 {
                     MessageBox.Show("Successfully set!");
                 }

@@ -155,6 +155,8 @@ namespace DataTest
             {
                 probelist?.Clear();
                 int rowno = 1;
+                // Rows averaged so far, for the running means of temperature and humidity.
+                int tempcount = 0, humicount = 0;
                 for (int i = 0; i < DataFilePaths.Count; i++)
                 {
                     string path = DataFilePaths[i].Trim();
@@ -171,12 +173,10 @@ namespace DataTest
                             if (reader.EndOfStream == true)
                             {
                                 reader.Close();
-                                // filesize[i] is meant to hold the rows this file added. rowno - 1
-                                // is the running total of rows so far, and only the previous
-                                // file's count is subtracted. Example: files of 10 and 5 rows give
-                                // 10, then 16 - 10 - 1 = 5. With a third file of 4 rows: 20 - 5 -
-                                // 1 = 14, because the earlier counts are not summed.
-                                if(i>0)filesize[i] = rowno - filesize[i-1] - 1;
+                                // filesize[i] holds the rows this file added: rowno - 1 is the
+                                // running total of rows so far, less the counts of all earlier
+                                // files. Example: files of 10, 5 and 4 rows give 10, 5 and 4.
+                                if(i>0)filesize[i] = rowno - filesize.Take(i).Sum() - 1;
                                 else filesize[i] = rowno-1;
                                 break;
                             }
@@ -206,6 +206,7 @@ namespace DataTest
                                 // table. They are only left out of max, min and mean.
                                 if (probeInfo.Time != "error")
                                 {
+                                    tempcount++;
                                     if (maxtemp == null)
                                     {
                                         maxtemp = Convert.ToDouble(strings[3]);
@@ -240,13 +241,10 @@ namespace DataTest
                                     else
                                     {
                                         double temp = Convert.ToDouble(strings[3]);
-                                        // Running mean: with n the 1-based count of rows kept so
-                                        // far, avg += (x - avg) / n. Example: values 20 then 22
-                                        // give 20, then (22 - 20) / 2 + 20 = 21. The divisor is
-                                        // rowno, which counts every added row, including rows with
-                                        // Time "error" that were not averaged, so such rows make
-                                        // later samples weigh less.
-                                        avgtemp = (temp - avgtemp) / rowno + avgtemp;
+                                        // Running mean: with n the 1-based count of rows averaged
+                                        // so far, avg += (x - avg) / n. Example: values 20 then 22
+                                        // give 20, then (22 - 20) / 2 + 20 = 21.
+                                        avgtemp = (temp - avgtemp) / tempcount + avgtemp;
                                     }
                                 }
 
@@ -264,6 +262,7 @@ namespace DataTest
                                 probeInfo.Humi = strings[4];
                                 if (probeInfo.Time != "error")
                                 {
+                                    tempcount++; humicount++;
                                     if (maxtemp == null)
                                     {
                                         maxtemp = Convert.ToDouble(strings[3]);
@@ -296,10 +295,10 @@ namespace DataTest
                                     else
                                     {
                                         double temp = Convert.ToDouble(strings[3]);
-                                        // The same running mean as for five-field rows. rowno
+                                        // The same running mean as for five-field rows. tempcount
                                         // counts rows across all data files, so the mean covers
                                         // every file read in this pass.
-                                        avgtemp = (temp - avgtemp) / rowno + avgtemp;
+                                        avgtemp = (temp - avgtemp) / tempcount + avgtemp;
                                     }
                                     if (maxhumi == null)
                                     {
@@ -332,10 +331,9 @@ namespace DataTest
                                     else
                                     {
                                         double temp = Convert.ToDouble(strings[4]);
-                                        // Humidity mean uses the same rowno divisor as
-                                        // temperature, so it assumes every counted row carried
+                                        // Humidity mean counts only the rows that carried
                                         // humidity.
-                                        avghumi = (temp - avghumi) / rowno + avghumi;
+                                        avghumi = (temp - avghumi) / humicount + avghumi;
                                     }
                                 }
 
@@ -349,7 +347,7 @@ namespace DataTest
                             // A parse or read failure ends this file the same way as reaching its
                             // end. Rows read before the failure stay in probelist and count toward
                             // the statistics.
-                            if (i > 0) filesize[i] = rowno - filesize[i - 1] - 1;
+                            if (i > 0) filesize[i] = rowno - filesize.Take(i).Sum() - 1;
                             else filesize[i] = rowno - 1;
                             break;
                         }
@@ -482,7 +480,7 @@ namespace DataTest
                     {
                         form1.panel5.Visible = false;
                         form1.panel4.Location = form1.panel5.Location;
-                        form1.panel4.Height +=form1.panel5.Height;
+                        form1.panel4.Height = form1.h + form1.panel5.Height;
                     }
                     else
                     {
@@ -704,14 +702,13 @@ namespace DataTest
                     if (maxhumi != null)
                     {
                         // The left axis spans both series with a margin of 3 units. Example: max
-                        // temp 25 and max humi 60 give pmax 63. When the two maxima are equal,
-                        // neither branch runs and pmax stays 0; the same holds for equal minima
-                        // and pmin.
+                        // temp 25 and max humi 60 give pmax 63; equal maxima take the same margin,
+                        // and so do equal minima.
                         if (maxhumi > maxtemp)
                         {
                             pmax = (double)maxhumi + 3;
                         }
-                        if (maxtemp > maxhumi)
+                        if (maxtemp >= maxhumi)
                         {
                             pmax = (double)maxtemp + 3;
                         }
@@ -726,7 +723,7 @@ namespace DataTest
                         {
                             pmin = (double)minhumi - 3;
                         }
-                        if (mintemp < minhumi)
+                        if (mintemp <= minhumi)
                         {
                             pmin = (double)mintemp - 3;
                         }
@@ -775,6 +772,7 @@ namespace DataTest
             {
                 // Clears the values left from the previous load, because all of these fields are
                 // static and shared.
+                blconfig = blINFO = blREADME = false;
                 maxtemprowno = 0;
                 mintemprowno = 0;
                 maxhumirowno = 0;
@@ -881,7 +879,7 @@ namespace DataTest
         public void SetUI()
         {
             // Reading only starts when all three device files were found. Otherwise the load ends
-            // with no message.
+            // with no message, and OK can be pressed again.
             if (blconfig && blINFO && blREADME)
             {
                 DevicePath = path;                
@@ -894,6 +892,7 @@ namespace DataTest
                 // Invoke calls then run inline.
                 this.Invoke(asyReadData);
             }
+            else button1.Enabled = true;
         }
 
         private void button1_Click(object sender, EventArgs e)
