@@ -113,6 +113,7 @@ namespace DataTest
         {
             StreamReader reader = new StreamReader(path,Encoding.Default);
             string infostr = reader.ReadToEnd();
+            reader.Close();
             string[] strs = infostr.Split('\n');
             for (int i = 0; i < strs.Length; i++)
             {

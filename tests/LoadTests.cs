@@ -1,0 +1,162 @@
+using AxTeeChart;
+using DataTest.Model;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DataTest.Tests
+{
+    public class LoadTests
+    {
+        /// <summary>A drive with the sample's text files and the given data files.</summary>
+        static string DriveWithData(string name, params string[] files)
+        {
+            string drive = Ui.Drive(name);
+            foreach (string file in Directory.GetFiles(Path.Combine(drive, "DATA"))) File.Delete(file);
+            for (int i = 0; i < files.Length; i++) File.WriteAllText(Path.Combine(drive, "DATA", "F" + i + ".CSV"), files[i]);
+            return drive;
+        }
+
+        static ProbeInfo Tagged(string marker, bool humi)
+        {
+            return SelectDevice.probelist.Single(p => (humi ? p.Humi : p.Temp).EndsWith(marker));
+        }
+
+        [Fact]
+        public void LoadFillsThePanelTheGridTheCurveAndDeviceInfo()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                string drive = Ui.Drive("LOAD");
+                Ui.Load(form, drive);
+
+                Assert.Equal("26.40", form.lblmaxtemp.Text);
+                Assert.Equal("2026-11-03 09:00:00", form.lblmaxtemptime.Text);
+                Assert.Equal("18.20", form.lblmintemp.Text);
+                Assert.Equal("2026-11-02 08:50:00", form.lblmintemptime.Text);
+                Assert.Equal("22.33", form.lblavgtemp.Text);
+                Assert.Equal("58", form.lblmaxhumi.Text);
+                Assert.Equal("2026-11-02 08:30:00", form.lblmaxhumitime.Text);
+                Assert.Equal("39.5", form.lblminhumi.Text);
+                Assert.Equal("2026-11-03 09:10:00", form.lblminhumitime.Text);
+                Assert.Equal("49.00", form.lblavghumi.Text);
+                Assert.Equal("24", form.lblcount.Text);
+                Assert.Equal("Celsius", form.lblUnit.Text);
+                string[] first = File.ReadLines(SelectDevice.DataFilePaths[0]).First().Split(',');
+                string[] last = File.ReadLines(SelectDevice.DataFilePaths[1]).Last().Split(',');
+                Assert.Equal(first[0] + " " + first[1], form.lblbegintime.Text);
+                Assert.Equal(last[0] + " " + last[1], form.lblendtime.Text);
+
+                DataGridView grid = form.datalogin.dataGridView1;
+                Assert.True(form.datalogin.Visible);
+                Assert.True(form.datalogin.button1.Enabled && form.datalogin.button4.Enabled);
+                Assert.Equal(24, grid.Rows.Count);
+                Assert.Equal("26.4  Max", grid.Rows[Tagged("Max", false).Id - 1].Cells["colTemp"].Value);
+                Assert.Equal(Color.Red, grid.Rows[Tagged("Max", false).Id - 1].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Yellow, grid.Rows[Tagged("Min", false).Id - 1].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.SaddleBrown, grid.Rows[Tagged("Max", true).Id - 1].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Gray, grid.Rows[Tagged("Min", true).Id - 1].DefaultCellStyle.BackColor);
+
+                foreach (string file in Directory.GetFiles(drive, "*.*", SearchOption.AllDirectories))
+                {
+                    string copy = Path.Combine(file.EndsWith(".CSV") ? Form1.datafile : Form1.configs, Path.GetFileName(file));
+                    Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+                }
+
+                AxTChart chart = form.datacurve.Controls.OfType<AxTChart>().Single();
+                Assert.Equal(24, chart.Series(0).Count);
+                Assert.Equal(24, chart.Series(1).Count);
+                Assert.Equal(SelectDevice.probelist.Select(p => double.Parse(p.Humi.Replace("Max", "").Replace("Min", ""))), chart.Series(1).Y);
+                Assert.Equal(15.2, chart.Axis.Left.Minimum, 6);
+                Assert.Equal(61, chart.Axis.Left.Maximum, 6);
+
+                Assert.Contains(">FirmWare:DataRecorderV1.0", form.deviceinfo.label1.Text);
+                Assert.Contains("(max:32000):24", form.deviceinfo.label1.Text);
+            });
+        }
+
+        [Fact]
+        public void ReadDataCountsEachFileTagsTheExtremesAndAveragesOnlyValidRows()
+        {
+            Ui.Run(() =>
+            {
+                string drive = DriveWithData("THREE",
+                    "2026-11-05,08:00:00,Inner:,20.0,40.0,\r\n2026-11-05,08:01:00,Inner:,22.0,41.0,\r\n2026-11-05,08:02:00,Inner:,24.0,42.0,\r\n2026-11-05,08:03:00,Inner:,26.0,43.0,\r\n",
+                    "2026-11-06,error,Inner:,99.0,99.0,\r\n2026-11-06,08:00:00,Inner:,21.0,44.0,\r\n2026-11-06,08:01:00,Inner:,23.0,45.0,\r\n",
+                    "2026-11-07,08:00:00,Inner:,25.0,46.0,\r\n2026-11-07,08:01:00,Inner:,19.0,39.0,\r\n");
+                Ui.Load(Ui.Main, drive);
+
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Equal(File.ReadLines(SelectDevice.DataFilePaths[i]).Count(), SelectDevice.filesize[i]);
+                }
+                Assert.Equal(9, SelectDevice.probelist.Count);
+                Assert.Equal("22.50", Ui.Main.lblavgtemp.Text);
+                Assert.Equal("42.50", Ui.Main.lblavghumi.Text);
+                Assert.Equal("26.0  Max", Tagged("Max", false).Temp);
+                Assert.Equal("19.0  Min", Tagged("Min", false).Temp);
+                Assert.Equal("46.0  Max", Tagged("Max", true).Humi);
+                Assert.Equal("39.0  Min", Tagged("Min", true).Humi);
+            });
+        }
+
+        [Fact]
+        public void FiveFieldRowsGiveTemperatureOnlyAndPanel4TakesPanel5sPlaceOnce()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                string drive = DriveWithData("FIVE", "2026-11-08,08:00:00,Inner:,20.5,\r\n2026-11-08,08:01:00,Inner:,21.5,\r\n");
+                Ui.Load(form, drive);
+                Ui.Menu(form, "dataLogToolStripMenuItem");
+                Ui.Menu(form, "dataLogToolStripMenuItem");
+
+                Assert.All(SelectDevice.probelist, p => Assert.Null(p.Humi));
+                Assert.Equal("21.50", form.lblmaxtemp.Text);
+                Assert.Equal("", form.lblmaxhumi.Text);
+                Assert.False(form.panel5.Visible);
+                Assert.Equal(form.panel5.Location, form.panel4.Location);
+                Assert.Equal(form.h + form.panel5.Height, form.panel4.Height);
+            });
+        }
+
+        [Fact]
+        public void CurveAxisKeepsItsMarginWhenTheExtremesOfBothSeriesAreEqual()
+        {
+            Ui.Run(() =>
+            {
+                string drive = DriveWithData("EQUAL", "2026-11-09,08:00:00,Inner:,30.0,30.0,\r\n2026-11-09,08:01:00,Inner:,20.0,20.0,\r\n");
+                Ui.Load(Ui.Main, drive);
+                AxTChart chart = Ui.Main.datacurve.Controls.OfType<AxTChart>().Single();
+                Assert.Equal(17, chart.Axis.Left.Minimum, 6);
+                Assert.Equal(33, chart.Axis.Left.Maximum, 6);
+            });
+        }
+
+        [Fact]
+        public void OkWithoutADriveOrOnADriveLackingInfoLoadsNothing()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                Ui.Load(form, Ui.Drive("GOOD"));
+                string drive = Ui.Drive("NOINFO");
+                File.Delete(Path.Combine(drive, "INFO.TXT"));
+                Button ok = (Button)Ui.Find(form.selectdeviec, "button1");
+
+                form.selectdeviec.comboBox1.SelectedIndex = -1;
+                ok.PerformClick();
+                Assert.True(ok.Enabled);
+                Ui.Load(form, drive);
+
+                Assert.Equal(24, SelectDevice.probelist.Count);
+                Assert.Equal("24", form.lblcount.Text);
+                Assert.Equal("26.40", form.lblmaxtemp.Text);
+                Assert.True(ok.Enabled);
+            });
+        }
+    }
+}
