@@ -109,13 +109,14 @@ namespace DataTest.Tests
             Ui.Run(() =>
             {
                 Form1 form = Ui.Main;
-                string drive = DriveWithData("FIVE", "2026-11-08,08:00:00,Inner:,20.5,\r\n2026-11-08,08:01:00,Inner:,21.5,\r\n");
+                string drive = DriveWithData("FIVE", "2026-11-08,error,Inner:,99.0,\r\n2026-11-08,08:00:00,Inner:,20.5,\r\n2026-11-08,08:01:00,Inner:,21.5,\r\n");
                 Ui.Load(form, drive);
                 Ui.Menu(form, "dataLogToolStripMenuItem");
                 Ui.Menu(form, "dataLogToolStripMenuItem");
 
                 Assert.All(SelectDevice.probelist, p => Assert.Null(p.Humi));
                 Assert.Equal("21.50", form.lblmaxtemp.Text);
+                Assert.Equal("21.00", form.lblavgtemp.Text);
                 Assert.Equal("", form.lblmaxhumi.Text);
                 Assert.False(form.panel5.Visible);
                 Assert.Equal(form.panel5.Location, form.panel4.Location);
@@ -145,6 +146,7 @@ namespace DataTest.Tests
                 Ui.Load(form, Ui.Drive("GOOD"));
                 string drive = Ui.Drive("NOINFO");
                 File.Delete(Path.Combine(drive, "INFO.TXT"));
+                File.Delete(Path.Combine(drive, "DATA", "11030800.CSV"));
                 Button ok = (Button)Ui.Find(form.selectdeviec, "button1");
 
                 form.selectdeviec.comboBox1.SelectedIndex = -1;
