@@ -168,6 +168,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe0TempCalibration {
             get {
                 return ((string)(this["OuterProbe0TempCalibration"]));
@@ -179,6 +180,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe0HumCalibration {
             get {
                 return ((string)(this["OuterProbe0HumCalibration"]));
@@ -190,6 +192,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe1TempCalibration {
             get {
                 return ((string)(this["OuterProbe1TempCalibration"]));
@@ -201,6 +204,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe1HumCalibration {
             get {
                 return ((string)(this["OuterProbe1HumCalibration"]));
@@ -212,6 +216,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe2TempCalibration {
             get {
                 return ((string)(this["OuterProbe2TempCalibration"]));
@@ -223,6 +228,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe2HumCalibration {
             get {
                 return ((string)(this["OuterProbe2HumCalibration"]));
@@ -234,6 +240,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe3TempCalibration {
             get {
                 return ((string)(this["OuterProbe3TempCalibration"]));
@@ -245,6 +252,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe3HumCalibration {
             get {
                 return ((string)(this["OuterProbe3HumCalibration"]));
@@ -256,6 +264,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe4TempCalibration {
             get {
                 return ((string)(this["OuterProbe4TempCalibration"]));
@@ -267,6 +276,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe4HumCalibration {
             get {
                 return ((string)(this["OuterProbe4HumCalibration"]));
@@ -278,6 +288,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe5TempCalibration {
             get {
                 return ((string)(this["OuterProbe5TempCalibration"]));
@@ -289,6 +300,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe5HumCalibration {
             get {
                 return ((string)(this["OuterProbe5HumCalibration"]));
@@ -300,6 +312,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe6TempCalibration {
             get {
                 return ((string)(this["OuterProbe6TempCalibration"]));
@@ -311,6 +324,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe6HumCalibration {
             get {
                 return ((string)(this["OuterProbe6HumCalibration"]));
@@ -322,6 +336,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe7TempCalibration {
             get {
                 return ((string)(this["OuterProbe7TempCalibration"]));
@@ -333,6 +348,7 @@ namespace DataTest.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
         public string OuterProbe7HumCalibration {
             get {
                 return ((string)(this["OuterProbe7HumCalibration"]));
