@@ -44,6 +44,7 @@ namespace DataTest
             // 
             resources.ApplyResources(this.label1, "label1");
             this.label1.Name = "label1";
+            this.label1.UseMnemonic = false;
             // 
             // DeviceInfo
             // 

@@ -44,6 +44,7 @@ namespace DataTest
             // 
             resources.ApplyResources(this.lblhelp, "lblhelp");
             this.lblhelp.Name = "lblhelp";
+            this.lblhelp.UseMnemonic = false;
             // 
             // Help
             // 

@@ -4,6 +4,7 @@ namespace DataTest
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Text;
     using System.Windows.Forms;
@@ -78,7 +79,8 @@ namespace DataTest
                     // concatenation. Files in subfolders are added before files in this folder.
                     FindFile(TheFolder + NextFolder.Name + @"\");
                 }
-                foreach (FileInfo NextFile in TheFolder.GetFiles("*.*"))
+                // The device names its files by date and time, so name order is time order.
+                foreach (FileInfo NextFile in TheFolder.GetFiles("*.*").OrderBy(f => f.Name))
                 {
                     // The full path is the folder text plus the file name, which again relies on
                     // the trailing backslash.

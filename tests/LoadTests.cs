@@ -10,12 +10,12 @@ namespace DataTest.Tests
 {
     public class LoadTests
     {
-        /// <summary>A drive with the sample's text files and the given data files.</summary>
+        /// <summary>A drive with the sample's text files and the given data files, named by their first date as the device names them and written last first.</summary>
         static string DriveWithData(string name, params string[] files)
         {
             string drive = Ui.Drive(name);
             foreach (string file in Directory.GetFiles(Path.Combine(drive, "DATA"))) File.Delete(file);
-            for (int i = 0; i < files.Length; i++) File.WriteAllText(Path.Combine(drive, "DATA", "F" + i + ".CSV"), files[i]);
+            for (int i = files.Length - 1; i >= 0; i--) File.WriteAllText(Path.Combine(drive, "DATA", files[i].Substring(5, 2) + files[i].Substring(8, 2) + "0800.CSV"), files[i]);
             return drive;
         }
 
@@ -100,6 +100,13 @@ namespace DataTest.Tests
                 Assert.Equal("19.0  Min", Tagged("Min", false).Temp);
                 Assert.Equal("46.0  Max", Tagged("Max", true).Humi);
                 Assert.Equal("39.0  Min", Tagged("Min", true).Humi);
+
+                Assert.Equal("2026-11-05 08:00:00", Ui.Main.lblbegintime.Text);
+                Assert.Equal("2026-11-07 08:01:00", Ui.Main.lblendtime.Text);
+                string[] dates = Ui.Main.datalogin.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colDate"].Value).ToArray();
+                Assert.Equal(dates.OrderBy(d => d), dates);
+                ChartSeries temp = Ui.Main.datacurve.Controls.OfType<AxTChart>().Single().Series(0);
+                Assert.Equal(temp.X.Take(temp.Count).OrderBy(x => x), temp.X.Take(temp.Count));
             });
         }
 
