@@ -707,7 +707,7 @@ namespace DataTest
                 if (file != null)
                 {
                     //判断是否为.jpg结束
-                    string tem = file.FullName.Substring(file.FullName.LastIndexOf("."));
+                    string tem = file.Extension;
                     if (tem == @".jpg")
                     {
                     }

@@ -85,8 +85,7 @@ namespace DataTest
             while (true)
             {
                 string str = strreader.ReadLine();
-                // The check runs after ReadLine, so the last line is never passed to LoadData.
-                if (strreader.EndOfStream == true)
+                if (str == null)
                 {
                     Properties.Settings.Default.Save();
                     break;
@@ -187,6 +186,7 @@ namespace DataTest
                             if (strings.Length == 1)
                             {
                                 reader.Close();
+                                filesize[i] = rowno - filesize.Take(i).Sum() - 1;
                                 break;
                             }
                             ProbeInfo probeInfo = new ProbeInfo();
@@ -398,7 +398,7 @@ namespace DataTest
                     }
                 }
                 // Humidity extremes are only looked up when six-field rows set them. A five-field
-                // row has a null Humi, which makes the whole scan fall into the catch.
+                // row has a null Humi and is passed over by the minimum scan.
                 if (maxhumi != null)
                 {
                     try
@@ -426,6 +426,7 @@ namespace DataTest
                         foreach (var item in probelist)
                         {
                             string temp = item.Humi;
+                            if (temp == null) continue;
                             if (temp.Contains("Max")) temp = temp.Replace("Max", "").Trim();
                             if (Convert.ToDouble(temp) == minhumi)
                             {
@@ -442,13 +443,14 @@ namespace DataTest
                     }
                 }
                 ControlBindData controlBindData = new ControlBindData(BindControl);
-                // Called directly, not marshalled, so BindControl runs on whichever thread called
-                // ReadData.
-                controlBindData.Invoke();
+                // Marshalled to the UI thread, where BindControl fills the forms.
+                this.Invoke(controlBindData);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // Shown on the UI thread, with OK enabled again so that the load can be retried.
+                UIthread uIthread = new UIthread(() => { button1.Enabled = true; MessageBox.Show(ex.Message); });
+                this.Invoke(uIthread);
             }
 
         }
@@ -620,8 +622,8 @@ namespace DataTest
         {
             try
             {
-                // Each bind throws away the previous chart control and builds a fresh one.
-                form1.datacurve.Controls.Clear();
+                // Each bind disposes of the previous chart control and builds a fresh one.
+                while (form1.datacurve.Controls.Count > 0) form1.datacurve.Controls[0].Dispose();
                 form1.datacurve.Hide();
                 AxTChart aXTChart = new AxTChart();
                 aXTChart.Size = new Size(800, 460);
@@ -889,9 +891,9 @@ namespace DataTest
                 ReadConfigs();
                 ReadInfo(INFOPath);
                 asyReadData asyReadData = new asyReadData(ReadData);
-                // ReadData runs on the UI thread, because SetUI is itself invoked there. Its own
-                // Invoke calls then run inline.
-                this.Invoke(asyReadData);
+                // ReadData runs on a pool thread, so the window stays live and the status text
+                // repaints; its Invoke calls hand the UI work back to this thread.
+                asyReadData.BeginInvoke(null, null);
             }
             else button1.Enabled = true;
         }
@@ -923,6 +925,9 @@ namespace DataTest
                 }
                 path = Form1.drivers[index] + "\\" ;//选择的文件路径
                 form1.datalogin.dataGridView1.AutoGenerateColumns = false;
+                // The grid lets go of probelist and its row numbers while the load thread resets and
+                // refills them.
+                form1.datalogin.dataGridView1.DataSource = null;
                 // Copying and reading run on a worker thread. The UI work is marshalled back with
                 // Invoke.
                 loadthread = new Thread(LoadAndCopyFile);

@@ -3,6 +3,7 @@ using DataTest.Model;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,7 +32,8 @@ namespace DataTest.Tests
             {
                 Form1 form = Ui.Main;
                 string drive = Ui.Drive("LOAD");
-                Ui.Load(form, drive);
+                // The records are read off the UI thread, so the status text repaints while they load.
+                Assert.Contains(Ui.Load(form, drive), t => t.StartsWith("Loading \n" + SelectDevice.DataFilePaths[1]));
 
                 Assert.Equal("26.40", form.lblmaxtemp.Text);
                 Assert.Equal("2026-11-03 09:00:00", form.lblmaxtemptime.Text);
@@ -128,6 +130,58 @@ namespace DataTest.Tests
                 Assert.False(form.panel5.Visible);
                 Assert.Equal(form.panel5.Location, form.panel4.Location);
                 Assert.Equal(form.h + form.panel5.Height, form.panel4.Height);
+            });
+        }
+
+        [Fact]
+        public void FiveFieldRowsBeforeSixFieldRowsLeaveTheHumidityMinimumTagged()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                string drive = DriveWithData("MIXED", "2026-11-10,08:00:00,Outer:,20.5,\r\n", "2026-11-11,08:00:00,Inner:,21.0,44.0,\r\n2026-11-11,08:01:00,Inner:,21.5,43.0,\r\n");
+
+                Assert.Empty(Ui.MessageBoxes(() => Ui.Load(form, drive)));
+
+                Assert.Equal("43.0  Min", SelectDevice.probelist[2].Humi);
+                Assert.Equal("2026-11-11 08:01:00", form.lblminhumitime.Text);
+                Assert.Equal(Color.Gray, form.datalogin.dataGridView1.Rows[2].DefaultCellStyle.BackColor);
+            });
+        }
+
+        [Fact]
+        public void ADataFileThatCannotBeOpenedIsShownAndOkCanBePressedAgain()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                Button ok = (Button)Ui.Find(form.selectdeviec, "button1");
+                ok.Enabled = false;
+                SelectDevice.DataFilePaths.Clear();
+                SelectDevice.DataFilePaths.Add(Path.Combine(Ui.Root, "GONE.CSV"));
+
+                var texts = Ui.MessageBoxes(() => { form.selectdeviec.ReadData(); Ui.Pump(() => ok.Enabled); });
+
+                Assert.Contains("GONE.CSV", Assert.Single(texts));
+            });
+        }
+
+        [Fact]
+        public void DataLogOpenedWhileADriveReloadsWaitsForTheNewRows()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                Ui.Load(form, Ui.Drive("RELOAD"));
+                Button ok = (Button)Ui.Find(form.selectdeviec, "button1");
+
+                Ui.Menu(form, "selectTheDeviceLetterToolStripMenuItem");
+                ok.PerformClick();
+                Thread.Sleep(50);
+                Ui.Menu(form, "dataLogToolStripMenuItem");
+                Ui.Pump(() => ok.Enabled);
+
+                Assert.Equal(24, form.datalogin.dataGridView1.Rows.Count);
             });
         }
 

@@ -38,6 +38,23 @@ namespace DataTest.Tests
         }
 
         [Fact]
+        public void ReadConfigsPassesTheLastLineToLoadData()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Main;
+                SelectDevice.ConfigsPath = Path.Combine(Ui.Root, "config-last.txt");
+                string config = File.ReadAllText(Path.Combine(Ui.Sample, "CONFIG.TXT"));
+                File.WriteAllText(SelectDevice.ConfigsPath, config.Substring(0, config.IndexOf(">Set the outer")) + ">Set the outer alarm-probe:[2]\r\n");
+                Form1.probeindex = null;
+
+                form.selectdeviec.ReadConfigs();
+
+                Assert.Equal("2", Form1.probeindex);
+            });
+        }
+
+        [Fact]
         public void SaveConfigsAndLoadDataRoundTripInEnglishAndChineseWithOuterProbes()
         {
             Ui.Run(() =>

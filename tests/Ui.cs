@@ -98,15 +98,17 @@ namespace DataTest.Tests
             form.MainMenuStrip.Items[name].PerformClick();
         }
 
-        /// <summary>Chooses the drive in Select Device, presses OK and pumps until the load has ended.</summary>
-        public static void Load(Form1 form, string drive)
+        /// <summary>Chooses the drive in Select Device, presses OK and pumps until the load has ended; returns the status texts seen between pumps.</summary>
+        public static List<string> Load(Form1 form, string drive)
         {
             form.GetDevice();
             Menu(form, "selectTheDeviceLetterToolStripMenuItem");
             form.selectdeviec.comboBox1.SelectedIndex = form.selectdeviec.comboBox1.Items.IndexOf(Path.GetFileName(drive) + "(" + drive + ")");
             Button ok = (Button)Find(form.selectdeviec, "button1");
             ok.PerformClick();
-            Pump(() => ok.Enabled);
+            List<string> texts = new List<string>();
+            Pump(() => { texts.Add(form.lblshowtext.Text); return ok.Enabled; });
+            return texts;
         }
 
         /// <summary>Runs body while a timer closes each message box it shows; returns their texts.</summary>
