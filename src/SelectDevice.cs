@@ -882,7 +882,7 @@ namespace DataTest
         public void SetUI()
         {
             // Reading only starts when all three device files were found. Otherwise the load ends
-            // with no message, and OK can be pressed again.
+            // with a message, and OK can be pressed again.
             if (blconfig && blINFO && blREADME)
             {
                 DevicePath = path;                
@@ -895,7 +895,14 @@ namespace DataTest
                 // repaints; its Invoke calls hand the UI work back to this thread.
                 asyReadData.BeginInvoke(null, null);
             }
-            else button1.Enabled = true;
+            else
+            {
+                button1.Enabled = true;
+                // The records kept from the last load do not belong to the files now listed.
+                form1.datalogin.button1.Enabled = false;
+                if (Properties.Settings.Default.Language) MessageBox.Show("CONFIG.TXT, INFO.TXT or README.TXT was not found on " + path);
+                else MessageBox.Show(path + "上没有找到CONFIG.TXT、INFO.TXT或README.TXT");
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -213,8 +213,10 @@ namespace DataTest.Tests
                 form.selectdeviec.comboBox1.SelectedIndex = -1;
                 ok.PerformClick();
                 Assert.True(ok.Enabled);
-                Ui.Load(form, drive);
+                var texts = Ui.MessageBoxes(() => Ui.Load(form, drive));
 
+                Assert.Equal("CONFIG.TXT, INFO.TXT or README.TXT was not found on " + drive + "\\", Assert.Single(texts));
+                Assert.False(form.datalogin.button1.Enabled);
                 Assert.Equal(24, SelectDevice.probelist.Count);
                 Assert.Equal("24", form.lblcount.Text);
                 Assert.Equal("26.40", form.lblmaxtemp.Text);
