@@ -148,8 +148,7 @@ namespace DataTest
                     break;
                 }
                 string line = sreader.ReadLine();
-                string s = line;
-                string[] sparray = s.Split(',');
+                string[] sparray = line.Split(',');
             }
         }
 

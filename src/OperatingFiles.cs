@@ -1,11 +1,9 @@
 namespace DataTest
 {
-    using Properties;
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Windows.Forms;
 
@@ -588,7 +586,6 @@ namespace DataTest
                         }
                     }
                 }
-                int len = strConfigs.Length;
                 // The same text is written twice, first to the chosen path and then to the
                 // device's configuration file. Both writes replace the existing contents.
                 StreamWriter Sw = new StreamWriter(path, false, Encoding.Default);

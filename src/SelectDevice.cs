@@ -197,8 +197,7 @@ namespace DataTest
                             if (strings.Length == 5)
                             {
                                 probeInfo.Id = rowno;
-                                string str1 = strings[0].Replace("\0", "").Replace("�\u000E\u000F", "");
-                                probeInfo.Date = str1;
+                                probeInfo.Date = strings[0].Replace("\0", "").Replace("�\u000E\u000F", "");
                                 probeInfo.Date=probeInfo.Date.Trim();
                                 probeInfo.Time = strings[1];
                                 probeInfo.Probename = strings[2].Replace(":", "");
@@ -255,7 +254,7 @@ namespace DataTest
                             if (strings.Length == 6)
                             {
                                 probeInfo.Id = rowno;
-                                probeInfo.Date = strings[0].Replace("\0", "").Replace("�\u000E", ""); ;
+                                probeInfo.Date = strings[0].Replace("\0", "").Replace("�\u000E", "");
                                 probeInfo.Date=probeInfo.Date.Trim();
                                 probeInfo.Time = strings[1];
                                 probeInfo.Probename = strings[2].Replace(":", "");
@@ -611,7 +610,6 @@ namespace DataTest
                     b = true;
                     break;
                 }
-                continue;
             }
             return b;
         }
@@ -629,7 +627,7 @@ namespace DataTest
                 aXTChart.Size = new Size(800, 460);
                 aXTChart.Location = new Point(3, 10);
                 ((System.ComponentModel.ISupportInitialize)(aXTChart)).BeginInit();
-                form1.datacurve.Controls.Add((System.Windows.Forms.Control)aXTChart);
+                form1.datacurve.Controls.Add(aXTChart);
                 ((System.ComponentModel.ISupportInitialize)(aXTChart)).EndInit();
                 aXTChart.AddSeries(TeeChart.ESeriesClass.scFastLine);
                 aXTChart.AddSeries(TeeChart.ESeriesClass.scFastLine);
@@ -665,7 +663,7 @@ namespace DataTest
                             // from index 0. Slots past rowindex - 2 stay zero and are not passed
                             // to AddArray.
                             temp[rowindex - 1] = list_temp;
-                            x[rowindex - 1] = ((DateTime)dt).ToOADate();//date.ToOADate()这句很有用，转成能用的可识别数据类型
+                            x[rowindex - 1] = dt.ToOADate();//date.ToOADate()这句很有用，转成能用的可识别数据类型
                             if (item.Humi != null)
                             {
                                 double list_humi = Convert.ToDouble(item.Humi.Replace("  Min", "").Replace("  Max", "").Trim());
