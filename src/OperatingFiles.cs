@@ -233,25 +233,23 @@ namespace DataTest
                     string[] strArr = str.Split(new char[] { ' ' });
                     string[] strArr1 = strArr[1].Split(new char[] { ':' });
                     string[] strArr2 = strArr[2].Split(new char[] { ':' });
-                    string highstr = strArr1[1].Replace("[", "").Replace("]", "");
-                    string lowstr = strArr2[1].Replace("[", "").Replace("]", "");
-                    Form1.HAlarmTemp = Convert.ToInt32(highstr);
-                    Form1.HHystereticTemp = Convert.ToInt32(lowstr);
+                    string alarmstr = strArr1[1].Replace("[", "").Replace("]", "");
+                    string hystereticstr = strArr2[1].Replace("[", "").Replace("]", "");
+                    Form1.HAlarmTemp = Convert.ToInt32(alarmstr);
+                    Form1.HHystereticTemp = Convert.ToInt32(hystereticstr);
                 }
                 //load low-limit & Hysteretic temp of internal probe.
                 if (strs.Contains(">下限温度 & 迟滞温度:") || strs.Contains(">low-limit & Hysteresis temperature:"))
                 {
                     // This uses the same layout as the high-limit line, " Tl:[-21] Ts:[-20]".
-                    // Despite the variable names, highstr holds Tl and lowstr holds the low
-                    // hysteresis value.
                     string str = sr.ReadLine();
                     string[] strArr = str.Split(new char[] { ' ' });
                     string[] strArr1 = strArr[1].Split(new char[] { ':' });
                     string[] strArr2 = strArr[2].Split(new char[] { ':' });
-                    string highstr = strArr1[1].Replace("[", "").Replace("]", "");
-                    string lowstr = strArr2[1].Replace("[", "").Replace("]", "");
-                    Form1.LAlarmTemp = Convert.ToInt32(highstr);
-                    Form1.LHystereticTemp = Convert.ToInt32(lowstr);
+                    string alarmstr = strArr1[1].Replace("[", "").Replace("]", "");
+                    string hystereticstr = strArr2[1].Replace("[", "").Replace("]", "");
+                    Form1.LAlarmTemp = Convert.ToInt32(alarmstr);
+                    Form1.LHystereticTemp = Convert.ToInt32(hystereticstr);
                 }
                 //load inner temp&humi calibration.
                 if (strs.Contains(">内部温度湿度校准值:") || strs.Contains(">Internal temp&humi calibration:"))
@@ -262,10 +260,10 @@ namespace DataTest
                     string[] strArr = str.Split(new char[] { ' ' });
                     string[] strArr1 = strArr[1].Split(new char[] { ':' });
                     string[] strArr2 = strArr[2].Split(new char[] { ':' });
-                    string highstr = strArr1[1].Replace("[", "").Replace("]", "");
-                    string lowstr = strArr2[1].Replace("[", "").Replace("]", "");
-                    Properties.Settings.Default.InnerTempCalibration = highstr;
-                    Properties.Settings.Default.InnerHumCalibration = lowstr;
+                    string tempstr = strArr1[1].Replace("[", "").Replace("]", "");
+                    string humistr = strArr2[1].Replace("[", "").Replace("]", "");
+                    Properties.Settings.Default.InnerTempCalibration = tempstr;
+                    Properties.Settings.Default.InnerHumCalibration = humistr;
                 }
                 //load the outer probe's index.
                 if (strs.Contains(">设置外部报警探头:") || strs.Contains(">Set the outer alarm-probe:"))

@@ -600,7 +600,7 @@ namespace DataTest
         }
 
         //判断数组中是否有非零的数
-        public bool AllZero(double[] a)
+        public bool HasNonZero(double[] a)
         {
             bool b = false;
             for (int i = 0; i < a.Length; i++)
@@ -682,7 +682,7 @@ namespace DataTest
                 aXTChart.Axis.Bottom.SetMinMax(x[0], x[rowindex-2]);
                 if (temp.Length > 0) aXTChart.Series(0).AddArray(rowindex-1, temp, x);
                 // If no humidity value is non-zero, the humidity series is removed.
-                if (AllZero(humi) == false)
+                if (HasNonZero(humi) == false)
                 {
                     aXTChart.RemoveSeries(1);
 
