@@ -238,8 +238,8 @@ namespace DataTest
             }
         }
        
-        public Point pt;
-        public int h;
+        public Point panel4location;
+        public int panel4height;
         /// <summary>
         /// The child forms are created once here and reused for the life of the window. The menu
         /// handlers move, show and select them.
@@ -266,9 +266,9 @@ namespace DataTest
             // the form caption moves the data folders.
             CreateFile();
 
-            // Keeps the starting position and height of panel4 in the public fields pt and h.
-            pt = panel4.Location;
-            h = panel4.Height;
+            // Keeps the starting position and height of panel4.
+            panel4location = panel4.Location;
+            panel4height = panel4.Height;
 
             if (DataTest.Properties.Settings.Default.Language == false) //中文
             {
@@ -327,7 +327,7 @@ namespace DataTest
           
             this.selectdeviec.Show();
         }
-        public static Boolean flag;
+        public static Boolean IsCelsius;
         /// <summary>
         /// GetInfo returns text like "E: - &lt;time&gt;". The part before the first '-' plus a
         /// backslash, "E:\", is compared with SelectDevice.Drive. A label containing '-' in the
@@ -412,18 +412,18 @@ namespace DataTest
 
             // Reads lines until OperatingFiles.LoadData returns true. If the file ends first,
             // ReadLine returns null and the loop depends on LoadData to stop it.
-            StreamReader s = new StreamReader(path);
+            StreamReader strreader = new StreamReader(path);
             while (true)
             {
-                string ss = s.ReadLine();
-                if (OperatingFiles.LoadData(ss,s))
+                string str = strreader.ReadLine();
+                if (OperatingFiles.LoadData(str,strreader))
                 {
                     DataTest.Properties.Settings.Default.Save();
                     break;
                 }
 
             }
-            s.Close();
+            strreader.Close();
            
         }
 

@@ -60,7 +60,7 @@ namespace DataTest
         public delegate void ControlBindData();
         public delegate void asyReadData();
         public delegate void UIthread();
-        public delegate void CopyText(string s,string ss);
+        public delegate void CopyText(string source,string dest);
         public delegate void dlgShowText(string path);
         public delegate void SetColor();
         public SelectDevice()
@@ -482,13 +482,13 @@ namespace DataTest
                     {
                         form1.panel5.Visible = false;
                         form1.panel4.Location = form1.panel5.Location;
-                        form1.panel4.Height = form1.h + form1.panel5.Height;
+                        form1.panel4.Height = form1.panel4height + form1.panel5.Height;
                     }
                     else
                     {
                         form1.panel5.Visible = true;
-                        form1.panel4.Location = form1.pt;
-                        form1.panel4.Height = form1.h;
+                        form1.panel4.Location = form1.panel4location;
+                        form1.panel4.Height = form1.panel4height;
                     }
 
                 }
@@ -502,15 +502,15 @@ namespace DataTest
             else form1.lblshowtext.Text = "加载 \n" + path + "\n数据中...";
         }
         //复制信息
-        public void CopyFileText(string s,string ss)
+        public void CopyFileText(string source,string dest)
         {
             if (Properties.Settings.Default.Language)
             {
-                form1.lblshowtext.Text = "Copying " + s+" to "+ss;
+                form1.lblshowtext.Text = "Copying " + source+" to "+dest;
             }
             else
             {
-                form1.lblshowtext.Text = "正在复制" + s + "到" + ss;
+                form1.lblshowtext.Text = "正在复制" + source + "到" + dest;
             }
         }
         //控件绑定数据
@@ -527,12 +527,12 @@ namespace DataTest
                 if (Properties.Settings.Default.Unit)
                 {
                     form1.lblUnit.Text = "Celsius";
-                    Form1.flag = true;
+                    Form1.IsCelsius = true;
                 }
                 else
                 {
                     form1.lblUnit.Text = "Fahrenheit";
-                    Form1.flag = false;
+                    Form1.IsCelsius = false;
                 }
                 if (avgtemp != null)
                 {

@@ -129,7 +129,7 @@ namespace DataTest.Tests
                 Assert.Equal("", form.lblmaxhumi.Text);
                 Assert.False(form.panel5.Visible);
                 Assert.Equal(form.panel5.Location, form.panel4.Location);
-                Assert.Equal(form.h + form.panel5.Height, form.panel4.Height);
+                Assert.Equal(form.panel4height + form.panel5.Height, form.panel4.Height);
             });
         }
 
