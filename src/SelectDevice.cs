@@ -575,8 +575,10 @@ namespace DataTest
                 }
                 ChangLangDataBind();
                 // Clearing DataSource first makes the grid rebind even when probelist is the same
-                // list instance as before.
+                // list instance as before. That list was refilled in place, so its CurrencyManager
+                // is refreshed to bring the last current row within the new count.
                 form1.datalogin.dataGridView1.DataSource = null;
+                ((CurrencyManager)form1.datalogin.dataGridView1.BindingContext[probelist]).Refresh();
                 form1.datalogin.dataGridView1.DataSource = probelist;
                 CurveBind();
                 button1.Enabled = true;

@@ -77,6 +77,13 @@ namespace DataTest.Tests
 
                 Assert.Contains(">FirmWare:DataRecorderV1.0", form.deviceinfo.label1.Text);
                 Assert.Contains("(max:32000):24", form.deviceinfo.label1.Text);
+
+                // A drive with fewer records loads after a row past their count was current.
+                grid.CurrentCell = grid.Rows[9].Cells[0];
+                string shorter = DriveWithData("SHORTER", "2026-12-05,08:00:00,Inner:,5.5,\r\n2026-12-05,08:10:00,Inner:,7.5,\r\n2026-12-05,08:20:00,Inner:,6.0,\r\n");
+                Assert.Empty(Ui.MessageBoxes(() => Ui.Load(form, shorter)));
+                chart = form.datacurve.Controls.OfType<AxTChart>().Single();
+                Assert.Equal(new[] { 5.5, 7.5, 6.0 }, chart.Series(0).Y.Take(chart.Series(0).Count));
             });
         }
 
